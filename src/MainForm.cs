@@ -584,7 +584,7 @@ namespace brareLor
 				{
 					// open powershell
 					File = "powershell";
-					Attributes = " -noexit -command \"cd '" + ((Control)sender).Tag + "\"'";
+					Attributes = " -noexit -command \"cd '" + ((Control)sender).Tag + "'\"";
 				}
 
 				Process opencommandshell = new Process
