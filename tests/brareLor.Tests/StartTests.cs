@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -12,7 +13,8 @@ public class StartTests
 	[Fact]
 	public void FirstStartCreatesTheProfileFileAndChecksForUpdates()
 	{
-		MainForm main = Ui.Start(new string[0]);
+		Ui.NewRoot();
+		MainForm main = Ui.Start();
 
 		Assert.Equal(Ui.Xml, Settings.Default.ProfileFile);
 		Assert.Empty(Ui.Rows());
@@ -28,7 +30,7 @@ public class StartTests
 	{
 		Ui.NewRoot("a", "b");
 		Ui.Write(new object[] { "work", "b", Ui.Dir("b"), true, true, "" }, new object[] { "work", "a", Ui.Dir("a"), true, true, "" }, new object[] { "other", "c", Ui.Root, true, true, "" });
-		ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "brareLor.exe") + "\" work") { UseShellExecute = false, RedirectStandardOutput = true };
+		ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + typeof(MainForm).Assembly.Location + "\" work") { UseShellExecute = false, RedirectStandardOutput = true };
 		start.EnvironmentVariables["HOME"] = start.EnvironmentVariables["XDG_CONFIG_HOME"] = Ui.Root;
 
 		using (Process program = Process.Start(start))
@@ -39,5 +41,32 @@ public class StartTests
 
 			Assert.Equal(new[] { "jump list category: work", "  " + Ui.Dir("a") + " (a)", "  " + Ui.Dir("b") + " (b)" }, lines);
 		}
+	}
+
+	[Fact]
+	public void StartRepairsMissingFlagsAndEmptyNames()
+	{
+		Ui.NewRoot();
+		Ui.Start(new object[] { "p", "", "/x", null, null, "" }, new object[] { "p", "y", "/y", false, false, "" });
+
+		DataRow[] rows = Ui.Rows();
+		Assert.Equal(new object[] { "p", "/x", "/x", true, true }, rows[0].ItemArray.Take(5));
+		Assert.Equal(new object[] { "p", "y", "/y", false, false }, rows[1].ItemArray.Take(5));
+	}
+
+	[Fact]
+	public void CloseSavesTheSettings()
+	{
+		Ui.NewRoot();
+		MainForm main = Ui.Start();
+		Ui.Get<CheckBox>(main, "checkBoxAsk").Checked = false;
+		Ui.Get<CheckBox>(main, "checkBoxDeactivateButtons").Checked = false;
+
+		Ui.Click(Ui.Get<ToolStrip>(main, "toolStrip1"), "toolStripButtonClose");
+		Settings.Default.Reload();
+
+		Assert.True(main.IsDisposed);
+		Assert.False(Settings.Default.Ask || Settings.Default.Deactivate);
+		Assert.Equal(Ui.Xml, Settings.Default.ProfileFile);
 	}
 }

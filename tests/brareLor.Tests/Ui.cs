@@ -7,6 +7,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using brareLor;
 using brareLor.Properties;
@@ -27,7 +28,7 @@ static class Ui
 	public static readonly List<string> Seen = new List<string>();
 	static readonly Queue<Action<Form>> replies = new Queue<Action<Form>>();
 	static readonly List<Form> answered = new List<Form>();
-	static readonly Timer timer = new Timer { Interval = 20 };
+	static readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 20 };
 
 	static Ui()
 	{
@@ -42,7 +43,7 @@ static class Ui
 				else form.DialogResult = DialogResult.Cancel;
 			}
 		};
-		string dir = AppDomain.CurrentDomain.BaseDirectory;
+		string dir = Path.GetDirectoryName(typeof(Ui).Assembly.Location);
 		while (!Directory.Exists(Path.Combine(dir, "stubs", "bin"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
 		Environment.SetEnvironmentVariable("PATH", Path.Combine(dir, "stubs", "bin") + ":" + Environment.GetEnvironmentVariable("PATH"));
 	}
@@ -68,7 +69,17 @@ static class Ui
 		};
 	}
 
-	public static readonly Action<Form> Yes = Press("Yes"), No = Press("No"), OK = Press("OK");
+	public static readonly Action<Form> Yes = Press("Yes"), No = Press("No"), OK = Press("OK"), Cancel = Press("Cancel");
+
+	/// <summary>Types a path into a file dialog's name box and presses its Open or Save button.</summary>
+	public static Action<Form> Choose(string path, string button)
+	{
+		return form =>
+		{
+			Get<ComboBox>(form, null).Parent.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+			Press(button)(form);
+		};
+	}
 
 	/// <summary>Pumps messages until the condition holds, for five seconds at most.</summary>
 	public static bool Wait(Func<bool> condition)
@@ -77,7 +88,7 @@ static class Ui
 		while (!condition() && watch.ElapsedMilliseconds < 5000)
 		{
 			Application.DoEvents();
-			System.Threading.Thread.Sleep(10);
+			Thread.Sleep(10);
 		}
 		return condition();
 	}
@@ -131,13 +142,12 @@ static class Ui
 	}
 
 	/// <summary>
-	/// Starts the main window as Program does, on fresh settings and a fresh root; with rows, the
-	/// profile file exists already. The test host's first argument names no profile, so the start
-	/// reports that and the reply closes it.
+	/// Starts the main window as Program does, on fresh settings and the root made last; with rows,
+	/// the profile file exists already. The test host's first argument names no profile, so the
+	/// start reports that and the reply closes it.
 	/// </summary>
-	public static MainForm Start(string[] folders, params object[][] rows)
+	public static MainForm Start(params object[][] rows)
 	{
-		NewRoot(folders);
 		Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Root);
 		Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", Dir("Desktop"));
 		Environment.SetEnvironmentVariable("STUBS_LOG", Log);
@@ -151,16 +161,21 @@ static class Ui
 			Settings.Default.ProfileFile = Xml;
 			Write(rows);
 		}
+		// as under Application.Run, so that the update check reports back on this thread
+		SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
 		MainForm main = new MainForm();
 		Run(main.Show, OK);
+		Wait(() => Get<StatusStrip>(main, "statusStrip1").Items["toolStripStatusLabelUpdate"].Text != "Checking for updates...");
 		return main;
 	}
 
 	/// <summary>Starts with profile p holding directories a and b, and loads it.</summary>
 	public static MainForm Loaded(bool ask = false)
 	{
-		MainForm main = Start(new[] { "a", "b" }, new object[] { "p", "a", Dir("a"), true, false, "" }, new object[] { "p", "b", Dir("b"), false, true, "make" });
+		NewRoot("a", "b");
+		MainForm main = Start(new object[] { "p", "a", Dir("a"), true, false, "" }, new object[] { "p", "b", Dir("b"), false, true, "make" });
 		Get<CheckBox>(main, "checkBoxAsk").Checked = ask;
+		Get<CheckBox>(main, "checkBoxDeactivateButtons").Checked = false;
 		Get<ComboBox>(main, "comboBoxProfile").Text = "p";
 		Click(main, "buttonLoad");
 		return main;

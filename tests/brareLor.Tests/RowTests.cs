@@ -1,0 +1,123 @@
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using brareLor;
+using brareLor.Properties;
+using Xunit;
+
+public class RowTests
+{
+	[Fact]
+	public void OpenStartsExplorerOnTheDirectoryAfterYes()
+	{
+		MainForm main = Ui.Loaded(true);
+
+		Ui.Click(main, "button_open_1", Ui.No);
+		Ui.Click(main, "button_open_1", Ui.Yes);
+
+		Assert.StartsWith("explorer " + Ui.Dir("a") + " [in ", Ui.Printed(1).Single());
+	}
+
+	[Fact]
+	public void EmptyDeletesOnlyTheTopLevelFiles()
+	{
+		MainForm main = Ui.Loaded();
+		File.WriteAllText(Ui.Dir("a/f"), "");
+		Directory.CreateDirectory(Ui.Dir("a/sub"));
+		File.WriteAllText(Ui.Dir("a/sub/g"), "");
+
+		Ui.Click(main, "button_delete_1");
+
+		Assert.Equal(new[] { Ui.Dir("a/sub/g") }, Directory.GetFiles(Ui.Dir("a"), "*", SearchOption.AllDirectories));
+	}
+
+	[Fact]
+	public void RemoveAlwaysAsksThenDropsTheRowAndReloads()
+	{
+		MainForm main = Ui.Loaded();
+
+		Ui.Click(main, "button_remove_1", Ui.No);
+		Assert.Equal(2, Ui.Rows().Length);
+		Ui.Click(main, "button_remove_1", Ui.Yes);
+
+		Assert.Equal(new object[] { Ui.Dir("b") }, Ui.Rows().Select(r => r["directory"]));
+		Assert.Equal("b", Ui.Get<Label>(main, "label_name_1").Text);
+		Assert.Null(Ui.Get<Label>(main, "label_name_2"));
+	}
+
+	[Fact]
+	public void EditWritesTheNewNameAndCommand()
+	{
+		MainForm main = Ui.Loaded();
+		string shown = null;
+
+		Ui.Click(main, "button_name_1", form =>
+		{
+			shown = string.Join("|", new[] { "textBoxDirectory", "textBoxDisplayname", "textBoxCommandscript" }.Select(n => Ui.Get<TextBox>(form, n).Text));
+			Ui.Press("OK", "textBoxDisplayname", "A2", "textBoxCommandscript", "ls")(form);
+		});
+
+		Assert.Equal(Ui.Dir("a") + "|a|", shown);
+		Assert.Equal("ls", Ui.Rows("name='A2'").Single()["command"]);
+		Assert.Equal("A2", Ui.Get<Label>(main, "label_name_1").Text);
+		Assert.True(Ui.Get<Button>(main, "button_exec_1").Enabled);
+	}
+
+	[Fact]
+	public void ShellStartsCmdOrWithTheOptionPowershell()
+	{
+		MainForm main = Ui.Loaded();
+		string a = Ui.Dir("a");
+
+		Ui.Click(main, "button_command_1");
+		Ui.Printed(1);
+		Settings.Default.OptOpenCMD = false;
+		Settings.Default.OptOpenPSC = true;
+		Ui.Click(main, "button_command_1");
+
+		Assert.Equal(new[] { "cmd /K cd " + a + "&&" + a.Substring(0, 2), "powershell -noexit -command cd '" + a + "'" }, Ui.Printed(2).Select(l => l.Substring(0, l.IndexOf(" [in "))));
+	}
+
+	[Fact]
+	public void RunStartsTheCommandInItsDirectoryOnlyWhenThereIsOne()
+	{
+		MainForm main = Ui.Loaded();
+
+		Assert.False(Ui.Get<Button>(main, "button_exec_1").Enabled);
+		Ui.Click(main, "button_exec_2");
+
+		Assert.Equal("cmd /K make [in " + Ui.Dir("b") + "]", Ui.Printed(1).Single());
+	}
+
+	[Fact]
+	public void DroppedDirectoriesAreAddedAndDuplicatesRefused()
+	{
+		MainForm main = Ui.Loaded();
+		Directory.CreateDirectory(Ui.Dir("c"));
+		File.WriteAllText(Ui.Dir("file"), "");
+		DataObject data = new DataObject(DataFormats.FileDrop, new[] { Ui.Dir("file"), Ui.Dir("a"), Ui.Dir("c") });
+		MethodInfo dragEnter = typeof(Control).GetMethod("OnDragEnter", BindingFlags.NonPublic | BindingFlags.Instance);
+
+		Ui.Run(() => dragEnter.Invoke(Ui.Get<Label>(main, "label_droptarget"), new object[] { new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, DragDropEffects.None) }), Ui.OK, Ui.Press("OK", "textBoxDisplayname", "C"));
+
+		Assert.Equal(2, Ui.Seen.Count);
+		Assert.Equal("Adding directory|The directory\n" + Ui.Dir("a") + "\nis already added to this profile.", Ui.Seen[0]);
+		Assert.Equal(new object[] { "p", "C", Ui.Dir("c"), true, true }, Ui.Rows("name='C'").Single().ItemArray.Take(5));
+		Assert.Equal(3, Ui.Rows().Length);
+		Assert.Equal("C", Ui.Get<Label>(main, "label_name_3").Text);
+	}
+
+	[Fact]
+	public void AChangeInADirectoryMakesItsLabelBlink()
+	{
+		MainForm main = Ui.Loaded();
+		Label label = Ui.Get<Label>(main, "label_name_2");
+
+		File.WriteAllText(Ui.Dir("b/new"), "");
+
+		Assert.True(Ui.Wait(() => label.ForeColor == Color.Green));
+		Assert.NotEqual(Color.Green, Ui.Get<Label>(main, "label_name_1").ForeColor);
+	}
+}
