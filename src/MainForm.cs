@@ -1058,20 +1058,24 @@ namespace brareLor
 		{
 			if (control != null)
 			{
-				// show that content has changed
+				// show that content has changed; the watcher calls this off the UI thread, so the
+				// colour is set on the control's own thread
 				for (int runs = 1; runs < 10; runs++)
 				{
-					if (control.ForeColor != Color.Green)
+					control.Invoke(new MethodInvoker(delegate
 					{
-						control.ForeColor = Color.Green;
-					}
-					else
-					{
-						control.ForeColor = Color.Black;
-					}
+						if (control.ForeColor != Color.Green)
+						{
+							control.ForeColor = Color.Green;
+						}
+						else
+						{
+							control.ForeColor = Color.Black;
+						}
+					}));
 					Thread.Sleep(250);
 				}
-				control.ForeColor = Color.Black;
+				control.Invoke(new MethodInvoker(delegate { control.ForeColor = Color.Black; }));
 			}
 		}
 
