@@ -1,6 +1,7 @@
 // Stand-in for IWshRuntimeLibrary, the Windows Script Host's COM object model, which needs Windows
 // and which no registry here serves. A shortcut's Save writes a small text file at the shortcut's
-// path, one "Property=value" line each, instead of a Windows .lnk file.
+// path, one "Property=value" line each, instead of a Windows .lnk file. Windows always has the
+// desktop folder, a fresh home folder here may not, so Save first creates the shortcut's folder.
 using System.IO;
 
 namespace IWshRuntimeLibrary
@@ -38,6 +39,7 @@ namespace IWshRuntimeLibrary
 
 		public void Save()
 		{
+			Directory.CreateDirectory(Path.GetDirectoryName(fullName));
 			File.WriteAllLines(fullName, new[] { "TargetPath=" + TargetPath, "Arguments=" + Arguments, "Description=" + Description, "IconLocation=" + IconLocation });
 		}
 	}

@@ -118,7 +118,7 @@ static class Ui
 	public static void NewRoot(params string[] folders)
 	{
 		Root = Path.Combine(Path.GetTempPath(), "brareLor-" + Guid.NewGuid().ToString("N"));
-		foreach (string folder in folders.Concat(new[] { "brareLor.exe", "Desktop" })) Directory.CreateDirectory(Path.Combine(Root, folder));
+		foreach (string folder in folders.Concat(new[] { "brareLor.exe" })) Directory.CreateDirectory(Path.Combine(Root, folder));
 	}
 
 	public static string Dir(string name)
