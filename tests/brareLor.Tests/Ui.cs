@@ -117,6 +117,12 @@ static class Ui
 	/// <summary>A new temporary root with the given folders in it.</summary>
 	public static void NewRoot(params string[] folders)
 	{
+		// The last test's windows go now and their finalizers run while nothing draws. Left to the
+		// clean-up at exit, libgdiplus now and then freed a font twice there, and the test host hung
+		// in Mono's crash report.
+		foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
+		GC.Collect();
+		GC.WaitForPendingFinalizers();
 		Root = Path.Combine(Path.GetTempPath(), "brareLor-" + Guid.NewGuid().ToString("N"));
 		foreach (string folder in folders.Concat(new[] { "brareLor.exe" })) Directory.CreateDirectory(Path.Combine(Root, folder));
 	}
