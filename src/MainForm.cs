@@ -652,18 +652,25 @@ namespace brareLor
 			{
 				// GetFiles is not recursive, so subfolders and their files stay. Each failed file
 				// gets its own message and the loop goes on, so three locked files mean three
-				// messages.
-				foreach (string s in Directory.GetFiles(((Control)sender).Tag.ToString()))
+				// messages; a directory gone since the layout gets one.
+				try
 				{
-					try
+					foreach (string s in Directory.GetFiles(((Control)sender).Tag.ToString()))
 					{
-						File.Delete(s);
-					}
-					catch (Exception ex)
-					{
-						MessageBox.Show(Properties.Resources.The_following_error_occured_during_deletion_of_the_content_ + Environment.NewLine + ex.Message, Properties.Resources.Error_during_deletion, MessageBoxButtons.OK, MessageBoxIcon.Error);
-					}
+						try
+						{
+							File.Delete(s);
+						}
+						catch (Exception ex)
+						{
+							MessageBox.Show(Properties.Resources.The_following_error_occured_during_deletion_of_the_content_ + Environment.NewLine + ex.Message, Properties.Resources.Error_during_deletion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+						}
 
+					}
+				}
+				catch (Exception ex)
+				{
+					MessageBox.Show(Properties.Resources.The_following_error_occured_during_deletion_of_the_content_ + Environment.NewLine + ex.Message, Properties.Resources.Error_during_deletion, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 			}
 		}
@@ -830,10 +837,25 @@ namespace brareLor
 				// Filters on the saved 'delete' column; unsaved checkbox changes do not count.
 				foreach (DataRow profile in profiles.Select("profile='" + EscapeFilterValue(comboBoxProfile.Text) + "' AND delete=true"))
 				{
-					// delete all files of the directory
-					foreach (string file in Directory.GetFiles(profile["directory"].ToString()))
+					// delete all files of the directory. As with a row's empty button, each failed
+					// file gets its own message, and a missing directory one, and the rest goes on.
+					try
 					{
-						File.Delete(file);
+						foreach (string file in Directory.GetFiles(profile["directory"].ToString()))
+						{
+							try
+							{
+								File.Delete(file);
+							}
+							catch (Exception ex)
+							{
+								MessageBox.Show(Properties.Resources.The_following_error_occured_during_deletion_of_the_content_ + Environment.NewLine + ex.Message, Properties.Resources.Error_during_deletion, MessageBoxButtons.OK, MessageBoxIcon.Error);
+							}
+						}
+					}
+					catch (Exception ex)
+					{
+						MessageBox.Show(Properties.Resources.The_following_error_occured_during_deletion_of_the_content_ + Environment.NewLine + ex.Message, Properties.Resources.Error_during_deletion, MessageBoxButtons.OK, MessageBoxIcon.Error);
 					}
 				}
 			}

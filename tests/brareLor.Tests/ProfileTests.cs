@@ -132,6 +132,13 @@ public class ProfileTests
 
 		Assert.True(File.Exists(Ui.Dir("a/keep")));
 		Assert.False(File.Exists(Ui.Dir("b/gone")));
+
+		// a saved directory that is gone gets an error, and the later ones are still emptied
+		Ui.Write(new object[] { "p", "x", Ui.Dir("x"), true, true, "" }, new object[] { "p", "b", Ui.Dir("b"), true, true, "" });
+		File.WriteAllText(Ui.Dir("b/gone"), "");
+		Ui.Click(main, "buttonDeleteAllContent", Ui.OK);
+		Assert.StartsWith(Resources.Error_during_deletion + "|", Ui.Seen.Single());
+		Assert.False(File.Exists(Ui.Dir("b/gone")));
 	}
 
 	[Fact]

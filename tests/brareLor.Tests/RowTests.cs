@@ -31,6 +31,9 @@ public class RowTests
 		Ui.Click(main, "button_delete_1");
 
 		Assert.Equal(new[] { Ui.Dir("a/sub/g") }, Directory.GetFiles(Ui.Dir("a"), "*", SearchOption.AllDirectories));
+		Directory.Delete(Ui.Dir("b"));
+		Ui.Click(main, "button_delete_2", Ui.OK);
+		Assert.StartsWith(Resources.Error_during_deletion + "|", Ui.Seen.Single());
 	}
 
 	[Fact]
