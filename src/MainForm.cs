@@ -1426,8 +1426,8 @@ namespace brareLor
 				IWshShortcut shortcut = (IWshShortcut)shell.CreateShortcut(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory) + "\\DevDir " + comboBoxProfile.Text + ".lnk");
 				// The shortcut will point to devdir
 				shortcut.TargetPath = Application.ExecutablePath;
-				// load a specific profile
-				shortcut.Arguments = comboBoxProfile.Text;
+				// load a specific profile; quoted, so that a name with spaces stays one argument
+				shortcut.Arguments = "\"" + comboBoxProfile.Text + "\"";
 				// include a description 
 				shortcut.Description = "Load profile " + comboBoxProfile.Text + " with DevDir";
 				// use the icon of the application

@@ -198,11 +198,11 @@ public class ProfileTests
 		Ui.Click(strip, "toolStripGenerateLink", Ui.OK);
 		Assert.Equal("Error|" + Resources.You_do_not_have_selected_any_profile_, Ui.Seen.Single());
 
-		Ui.Get<ComboBox>(main, "comboBoxProfile").Text = "p";
+		Ui.Get<ComboBox>(main, "comboBoxProfile").Text = "my p";
 		Ui.Click(strip, "toolStripGenerateLink", Ui.OK);
 
 		string link = Directory.GetFiles(Ui.Dir("Desktop")).Single();
-		Assert.EndsWith(" p.lnk", link);
-		Assert.Equal(new[] { "TargetPath=" + Application.ExecutablePath, "Arguments=p" }, File.ReadAllLines(link).Take(2));
+		Assert.EndsWith(" my p.lnk", link);
+		Assert.Equal(new[] { "TargetPath=" + Application.ExecutablePath, "Arguments=\"my p\"" }, File.ReadAllLines(link).Take(2));
 	}
 }
