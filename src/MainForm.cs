@@ -615,15 +615,15 @@ namespace brareLor
 				if (Properties.Settings.Default.OptOpenCMD || !Properties.Settings.Default.OptOpenPSC)
 				{
 					File = "cmd";
-					// Field 1 is the text between the first and second '|', so a command
-					// containing '|' is cut there. The working directory set below is field 0, so
-					// relative paths in the script resolve against the profile directory.
-					Attributes = "/K " + ((Control) sender).Tag.ToString().Split('|')[1];
+					// Field 1 is all the text after the first '|', so a command may contain '|'.
+					// The working directory set below is field 0, so relative paths in the script
+					// resolve against the profile directory.
+					Attributes = "/K " + ((Control) sender).Tag.ToString().Split(new[] { '|' }, 2)[1];
 				}
 				else
 				{
 					File = "powershell";
-					Attributes = "-noexit -command " + ((Control) sender).Tag.ToString().Split('|')[1];
+					Attributes = "-noexit -command " + ((Control) sender).Tag.ToString().Split(new[] { '|' }, 2)[1];
 				}
 
 				Process execute = new Process

@@ -91,7 +91,7 @@ public class RowTests
 		Assert.False(Ui.Get<Button>(main, "button_exec_1").Enabled);
 		Ui.Click(main, "button_exec_2");
 
-		Assert.Equal("cmd /K make [in " + Ui.Dir("b") + "]", Ui.Printed(1).Single());
+		Assert.Equal("cmd /K make | tee log [in " + Ui.Dir("b") + "]", Ui.Printed(1).Single());
 	}
 
 	[Fact]

@@ -179,7 +179,7 @@ static class Ui
 	public static MainForm Loaded(bool ask = false)
 	{
 		NewRoot("a", "b");
-		MainForm main = Start(new object[] { "p", "a", Dir("a"), true, false, "" }, new object[] { "p", "b", Dir("b"), false, true, "make" });
+		MainForm main = Start(new object[] { "p", "a", Dir("a"), true, false, "" }, new object[] { "p", "b", Dir("b"), false, true, "make | tee log" });
 		Get<CheckBox>(main, "checkBoxAsk").Checked = ask;
 		Get<CheckBox>(main, "checkBoxDeactivateButtons").Checked = false;
 		Get<ComboBox>(main, "comboBoxProfile").Text = "p";
