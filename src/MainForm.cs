@@ -688,6 +688,8 @@ namespace brareLor
 			// writes it.
 			if (checkBoxAsk.Checked)
 			{
+				// the handler is off while the answer sets the box, or that change would ask again
+				((CheckBox)sender).CheckStateChanged -= CheckboxEmptyFolderListCheckStateChanged;
 				if (result == DialogResult.Yes)
 				{
 					CheckBox check = sender as CheckBox;
@@ -698,6 +700,7 @@ namespace brareLor
 					CheckBox check = sender as CheckBox;
 					if (check != null) check.Checked = false;
 				}
+				((CheckBox)sender).CheckStateChanged += CheckboxEmptyFolderListCheckStateChanged;
 			}
 
 			// show unsaved changes
@@ -715,6 +718,8 @@ namespace brareLor
 
 			if (checkBoxAsk.Checked)
 			{
+				// the handler is off while the answer sets the box, or that change would ask again
+				((CheckBox)sender).CheckStateChanged -= CheckBoxOpenFromListCheckStateChanged;
 				if (result == DialogResult.Yes)
 				{
 					CheckBox check = sender as CheckBox;
@@ -725,6 +730,7 @@ namespace brareLor
 					CheckBox check = sender as CheckBox;
 					if (check != null) check.Checked = false;
 				}
+				((CheckBox)sender).CheckStateChanged += CheckBoxOpenFromListCheckStateChanged;
 			}
 
 			// show unsaved changes
