@@ -60,7 +60,7 @@ namespace brareLor.special {
                         Settings.Default.Update_NewVersion = newVersion;
                         Settings.Default.Update_Available = true;
                     } else Settings.Default.Update_Available = false;
-                }
+                } else Settings.Default.Update_Available = false;
             }
             catch (Exception ex) { Settings.Default.Update_Available = false; }
             // Saving runs on every path, so a failed check also persists Update_Available as
