@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
@@ -21,6 +22,8 @@ namespace brareLor
 	public partial class MainForm : Form
 	{
 		#region Variables
+		// the watchers of the laid-out directories, disposed when the layout is rebuilt
+		private readonly List<FileSystemWatcher> watchers = new List<FileSystemWatcher>();
 		#endregion Variables
 
 		#region Constructor
@@ -210,6 +213,11 @@ namespace brareLor
 
 			panelDirectories.Controls.Clear();
 			panelDirectories.Refresh();
+			foreach (FileSystemWatcher watcher in watchers)
+			{
+				watcher.Dispose();
+			}
+			watchers.Clear();
 
 			// Which profile was selected
 			DataTable profiles = StartUp.DefineProfiles();
@@ -461,6 +469,7 @@ namespace brareLor
 
 						fsWatcher.IncludeSubdirectories = false;
 						fsWatcher.EnableRaisingEvents = true;
+						watchers.Add(fsWatcher);
 
 					}
 					
@@ -1052,9 +1061,9 @@ namespace brareLor
 		}
 
 		/// <summary>
-		/// Matches every panel control whose Tag is a prefix of the changed path and whose Text is
-		/// not empty, which in the layout is only the name label. It blinks each match itself and
-		/// returns null in every case, so the callers' own blink branch does not run.
+		/// Matches every panel control whose Tag is a folder above the changed path and whose Text
+		/// is not empty, which in the layout is only the name label. It blinks each match itself
+		/// and returns null in every case, so the callers' own blink branch does not run.
 		/// </summary>
 		private Control GetControlByTextStartWith(string controlName)
 		{
@@ -1065,7 +1074,7 @@ namespace brareLor
 				{
 					try
 					{
-						if (controlName.StartsWith(c.Tag.ToString()))
+						if (controlName.StartsWith(c.Tag.ToString().TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar))
 						{
 							if (c.Text != string.Empty)
 							{
@@ -1086,24 +1095,36 @@ namespace brareLor
 		{
 			if (control != null)
 			{
-				// show that content has changed; the watcher calls this off the UI thread, so the
-				// colour is set on the control's own thread
-				for (int runs = 1; runs < 10; runs++)
+				// show that content has changed. The blink runs on a pool thread, so that the
+				// watcher's thread goes on at once, and sets the colour on the control's own
+				// thread. The colour follows the run, so that two blinks of one label at once do
+				// not undo each other.
+				ThreadPool.QueueUserWorkItem(delegate
 				{
-					control.Invoke(new MethodInvoker(delegate
+					try
 					{
-						if (control.ForeColor != Color.Green)
+						for (int runs = 1; runs < 10; runs++)
 						{
-							control.ForeColor = Color.Green;
+							control.Invoke(new MethodInvoker(delegate
+							{
+								if (runs % 2 == 1)
+								{
+									control.ForeColor = Color.Green;
+								}
+								else
+								{
+									control.ForeColor = Color.Black;
+								}
+							}));
+							Thread.Sleep(250);
 						}
-						else
-						{
-							control.ForeColor = Color.Black;
-						}
-					}));
-					Thread.Sleep(250);
-				}
-				control.Invoke(new MethodInvoker(delegate { control.ForeColor = Color.Black; }));
+						control.Invoke(new MethodInvoker(delegate { control.ForeColor = Color.Black; }));
+					}
+					catch
+					{
+						// the label went with a new layout or the closed window
+					}
+				});
 			}
 		}
 

@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -113,14 +114,22 @@ public class RowTests
 	}
 
 	[Fact]
-	public void AChangeInADirectoryMakesItsLabelBlink()
+	public void AChangeInADirectoryMakesItsLabelsBlinkAtOnce()
 	{
-		MainForm main = Ui.Loaded();
-		Label label = Ui.Get<Label>(main, "label_name_2");
+		Ui.NewRoot("a/sub", "b");
+		MainForm main = Ui.Start(new object[] { "p", "a", Ui.Dir("a"), true, true, "" }, new object[] { "p", "sub", Ui.Dir("a/sub"), true, true, "" }, new object[] { "p", "b", Ui.Dir("b"), true, true, "" });
+		Ui.Get<ComboBox>(main, "comboBoxProfile").Text = "p";
+		Ui.Click(main, "buttonLoad");
+		Label[] labels = new[] { "label_name_1", "label_name_2", "label_name_3" }.Select(n => Ui.Get<Label>(main, n)).ToArray();
 
-		File.WriteAllText(Ui.Dir("b/new"), "");
+		File.WriteAllText(Ui.Dir("a/sub/new"), "x");
 
-		Assert.True(Ui.Wait(() => label.ForeColor == Color.Green));
-		Assert.NotEqual(Color.Green, Ui.Get<Label>(main, "label_name_1").ForeColor);
+		// the folder and the one above it blink together, not one after the other, and the
+		// watcher's two events for the new file do not undo each other's green
+		Assert.True(Ui.Wait(() => labels[0].ForeColor == Color.Green && labels[1].ForeColor == Color.Green));
+		Stopwatch watch = Stopwatch.StartNew();
+		Ui.Wait(() => watch.ElapsedMilliseconds > 50);
+		Assert.Equal(new[] { Color.Green, Color.Green }, labels.Take(2).Select(l => l.ForeColor));
+		Assert.NotEqual(Color.Green, labels[2].ForeColor);
 	}
 }
