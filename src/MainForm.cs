@@ -503,8 +503,9 @@ namespace brareLor
 				Padding = new Padding(1, 1, 0, 0),
 				Location = new Point(0, 23 * y),
 			};
-			// Adding is done in the DragEnter handler; no DragDrop handler is attached.
+			// Entering accepts only dropped files and folders; adding is done when they are dropped.
 			droptarget.DragEnter += new DragEventHandler(LabeldroptargetDragEnter);
+			droptarget.DragDrop += new DragEventHandler(LabeldroptargetDragDrop);
 
 			// Runs last so the new remove and empty buttons follow the deactivate checkbox.
 			DeactivateDangerousButtons();
@@ -1292,6 +1293,12 @@ namespace brareLor
 		#region Droppable
 		private void LabeldroptargetDragEnter(object sender, DragEventArgs e)
 		{
+			// only files and folders can be dropped
+			e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop, false) ? DragDropEffects.Copy : DragDropEffects.None;
+		}
+
+		private void LabeldroptargetDragDrop(object sender, DragEventArgs e)
+		{
 
 			// FileDrop data holds the dropped paths. Plain files are skipped, and each directory
 			// is handled on its own.
@@ -1337,9 +1344,8 @@ namespace brareLor
 					profiles = StartUp.DefineProfiles();
 					profiles.ReadXml(Properties.Settings.Default.ProfileFile);
 
-					// Only the display name is taken from the dialog; the command script entered
-					// there is not stored on this path.
-					object[] profile = { comboBoxProfile.Text, entryname, filename, true, true };
+					// The display name and the command script are taken from the dialog.
+					object[] profile = { comboBoxProfile.Text, entryname, filename, true, true, dlg.Commandscript };
 
 					profiles.Rows.Add(profile);
 

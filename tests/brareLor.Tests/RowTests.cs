@@ -102,15 +102,26 @@ public class RowTests
 		Directory.CreateDirectory(Ui.Dir("c"));
 		File.WriteAllText(Ui.Dir("file"), "");
 		DataObject data = new DataObject(DataFormats.FileDrop, new[] { Ui.Dir("file"), Ui.Dir("a"), Ui.Dir("c") });
-		MethodInfo dragEnter = typeof(Control).GetMethod("OnDragEnter", BindingFlags.NonPublic | BindingFlags.Instance);
+		DragEventArgs text = null, files = null;
 
-		Ui.Run(() => dragEnter.Invoke(Ui.Get<Label>(main, "label_droptarget"), new object[] { new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, DragDropEffects.None) }), Ui.OK, Ui.Press("OK", "textBoxDisplayname", "C"));
+		// entering takes files and folders only, and adds nothing yet
+		Ui.Run(() => { text = Drag(main, "OnDragEnter", new DataObject(DataFormats.Text, "c")); files = Drag(main, "OnDragEnter", data); });
+		Assert.Equal(new[] { DragDropEffects.None, DragDropEffects.Copy }, new[] { text.Effect, files.Effect });
+		Assert.Empty(Ui.Seen);
+		Ui.Run(() => Drag(main, "OnDragDrop", data), Ui.OK, Ui.Press("OK", "textBoxDisplayname", "C", "textBoxCommandscript", "make"));
 
 		Assert.Equal(2, Ui.Seen.Count);
 		Assert.Equal("Adding directory|The directory\n" + Ui.Dir("a") + "\nis already added to this profile.", Ui.Seen[0]);
-		Assert.Equal(new object[] { "p", "C", Ui.Dir("c"), true, true }, Ui.Rows("name='C'").Single().ItemArray.Take(5));
+		Assert.Equal(new object[] { "p", "C", Ui.Dir("c"), true, true, "make" }, Ui.Rows("name='C'").Single().ItemArray);
 		Assert.Equal(3, Ui.Rows().Length);
 		Assert.Equal("C", Ui.Get<Label>(main, "label_name_3").Text);
+	}
+
+	static DragEventArgs Drag(MainForm main, string handler, IDataObject data)
+	{
+		DragEventArgs e = new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
+		typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Ui.Get<Label>(main, "label_droptarget"), new object[] { e });
+		return e;
 	}
 
 	[Fact]
