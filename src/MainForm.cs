@@ -396,7 +396,7 @@ namespace brareLor
 
 					// Opening directory enables it for 'good luck' button
 					// containment is the basic deactivation setup
-					CheckBox open = new CheckBox
+					CheckBox del = new CheckBox
 					{
 						Name = "checkbox_remove_" + i.ToString(CultureInfo.InvariantCulture),
 						Parent = panelDirectories,
@@ -408,33 +408,32 @@ namespace brareLor
 					};
 
 					// This box is named checkbox_remove_ and holds the 'delete' column.
-					// ButtonSaveAllClick writes it back by that name prefix, not by the variable
-					// name.
-					open.CheckStateChanged += new EventHandler(CheckboxEmptyFolderListCheckStateChanged);
-					toolTip1.SetToolTip(open, Properties.Resources.dyn_global_remove_on_off);
+					// ButtonSaveAllClick writes it back by that name prefix.
+					del.CheckStateChanged += new EventHandler(CheckboxEmptyFolderListCheckStateChanged);
+					toolTip1.SetToolTip(del, Properties.Resources.dyn_global_remove_on_off);
 					if (!Properties.Settings.Default.OptGlobEmptyFolder)
 					{
-						open.Width = 0;
+						del.Width = 0;
 					}
 
 					// Named checkbox_open_ and tied to the 'open' column. Boolean.Parse here and
 					// above needs the stored text to be True or False, in any case; an empty cell
 					// throws and stops the layout part-way.
-					CheckBox del = new CheckBox
+					CheckBox open = new CheckBox
 					{
 						Name = "checkbox_open_" + i.ToString(CultureInfo.InvariantCulture),
 						Parent = panelDirectories,
 						Tag = profile["directory"].ToString(),
 						Width = 18,
 						Checked = Boolean.Parse(profile["open"].ToString()),
-						Location = new Point(open.Width + buttonexecute.Width + buttonremove.Width + buttonname.Width + buttonempty.Width + buttonopen.Width + buttoncommand.Width + 23, 23 * y),
+						Location = new Point(del.Width + buttonexecute.Width + buttonremove.Width + buttonname.Width + buttonempty.Width + buttonopen.Width + buttoncommand.Width + 23, 23 * y),
 						Anchor = AnchorStyles.Top | AnchorStyles.Left,
 					};
-					del.CheckStateChanged += new EventHandler(CheckBoxOpenFromListCheckStateChanged);
-					toolTip1.SetToolTip(del, Properties.Resources.dyn_global_open_on_off);
+					open.CheckStateChanged += new EventHandler(CheckBoxOpenFromListCheckStateChanged);
+					toolTip1.SetToolTip(open, Properties.Resources.dyn_global_open_on_off);
 					if (!Properties.Settings.Default.OptGlobOpenDirectory)
 					{
-						del.Width = 0;
+						open.Width = 0;
 					}
 
 					Label label = new Label
@@ -448,7 +447,7 @@ namespace brareLor
 						Anchor = AnchorStyles.Top | AnchorStyles.Left,
 						AutoSize = true,
 						Padding = new Padding(1, 5, 0, 0),
-						Location = new Point(del.Width + buttonexecute.Width + open.Width + buttonopen.Width + buttonname.Width + buttonempty.Width + buttonremove.Width + buttoncommand.Width + 23, 23 * y),
+						Location = new Point(open.Width + buttonexecute.Width + del.Width + buttonopen.Width + buttonname.Width + buttonempty.Width + buttonremove.Width + buttoncommand.Width + 23, 23 * y),
 					};
 					toolTip1.SetToolTip(label, profile["directory"].ToString());
 
