@@ -575,25 +575,25 @@ namespace brareLor
 
 			if (result == DialogResult.Yes || !checkBoxAsk.Checked)
 			{
-				string File;
-				string Attributes;
+				string shell;
+				string arguments;
 
 				// PowerShell is used only when OptOpenPSC is on and OptOpenCMD is off; every other
 				// combination uses cmd. /K and -noexit keep the window open after the command.
 				if (Properties.Settings.Default.OptOpenCMD || !Properties.Settings.Default.OptOpenPSC)
 				{
 					// open command shell
-					File = "cmd";
+					shell = "cmd";
 					// cmd's cd does not switch drives, so the drive part of the path (the first
 					// two characters, e.g. "D:" from "D:\src") runs as a second command after &&.
 					// This assumes a drive-letter path; the result looks like "/K cd D:\src&&D:".
-					Attributes = "/K cd " + ((Control)sender).Tag + "&&" + ((Control)sender).Tag.ToString().Substring(0, 2);
+					arguments = "/K cd " + ((Control)sender).Tag + "&&" + ((Control)sender).Tag.ToString().Substring(0, 2);
 				}
 				else
 				{
 					// open powershell
-					File = "powershell";
-					Attributes = " -noexit -command \"cd '" + ((Control)sender).Tag + "'\"";
+					shell = "powershell";
+					arguments = " -noexit -command \"cd '" + ((Control)sender).Tag + "'\"";
 				}
 
 				Process opencommandshell = new Process
@@ -601,8 +601,8 @@ namespace brareLor
 					StartInfo =
 					{
 						UseShellExecute = true,
-						FileName = File,
-						Arguments = Attributes
+						FileName = shell,
+						Arguments = arguments
 					}
 				};
 				opencommandshell.Start();
@@ -618,21 +618,21 @@ namespace brareLor
 			}
 			if (result == DialogResult.Yes || !checkBoxAsk.Checked)
 			{
-				string File;
-				string Attributes;
+				string shell;
+				string arguments;
 				// Same shell choice as ButtonOpenCommandShellClick.
 				if (Properties.Settings.Default.OptOpenCMD || !Properties.Settings.Default.OptOpenPSC)
 				{
-					File = "cmd";
+					shell = "cmd";
 					// Field 1 is all the text after the first '|', so a command may contain '|'.
 					// The working directory set below is field 0, so relative paths in the script
 					// resolve against the profile directory.
-					Attributes = "/K " + ((Control) sender).Tag.ToString().Split(new[] { '|' }, 2)[1];
+					arguments = "/K " + ((Control) sender).Tag.ToString().Split(new[] { '|' }, 2)[1];
 				}
 				else
 				{
-					File = "powershell";
-					Attributes = "-noexit -command " + ((Control) sender).Tag.ToString().Split(new[] { '|' }, 2)[1];
+					shell = "powershell";
+					arguments = "-noexit -command " + ((Control) sender).Tag.ToString().Split(new[] { '|' }, 2)[1];
 				}
 
 				Process execute = new Process
@@ -641,8 +641,8 @@ namespace brareLor
 					{
 						UseShellExecute = true,
 						WorkingDirectory = ((Control) sender).Tag.ToString().Split('|')[0],
-						FileName = File,
-						Arguments = Attributes
+						FileName = shell,
+						Arguments = arguments
 					}
 				};
 
