@@ -379,7 +379,7 @@ namespace brareLor
 						BackgroundImageLayout = ImageLayout.Zoom,
 						Tag = profile["directory"] + "|" + profile["command"],
 						Width = 24,
-						Location = new Point(buttoncommand.Width + +buttonempty.Width + buttonopen.Width + buttonremove.Width + buttonname.Width + 23, 23 * y),
+						Location = new Point(buttoncommand.Width + buttonempty.Width + buttonopen.Width + buttonremove.Width + buttonname.Width + 23, 23 * y),
 						Anchor = AnchorStyles.Top | AnchorStyles.Left,
 					};
 					// Tag packs "directory|command" for ButtonExecuteCommandClick, which splits it
