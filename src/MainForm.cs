@@ -1463,9 +1463,7 @@ namespace brareLor
 				// include a description 
 				shortcut.Description = "Load profile " + comboBoxProfile.Text + " with DevDir";
 				// use the icon of the application
-				string fullName = Assembly.GetExecutingAssembly().Location;
-				string s2 = fullName.Replace('\\', '/');
-				shortcut.IconLocation = s2;
+				shortcut.IconLocation = Assembly.GetExecutingAssembly().Location.Replace('\\', '/');
 				shortcut.Save();
 
 				MessageBox.Show(Properties.Resources.Link_created_on_desktop_for_profile__ + comboBoxProfile.Text, Properties.Resources.Link_creation, MessageBoxButtons.OK, MessageBoxIcon.Information);
