@@ -1044,7 +1044,7 @@ namespace brareLor
 
 		private void DirectoryOnChanged(object source, FileSystemEventArgs e)
 		{
-			Control control = GetControlByTextStartWith(e.FullPath);
+			Control control = GetControlByTagStartWith(e.FullPath);
 			if (control != null)
 			{
 				this.DirectoryBlink(control);
@@ -1053,7 +1053,7 @@ namespace brareLor
 
 		private void DirectoryOnRenamed(object source, RenamedEventArgs e)
 		{
-			Control control = GetControlByTextStartWith(e.FullPath);
+			Control control = GetControlByTagStartWith(e.FullPath);
 			if (control != null)
 			{
 				this.DirectoryBlink(control);
@@ -1065,7 +1065,7 @@ namespace brareLor
 		/// is not empty, which in the layout is only the name label. It blinks each match itself
 		/// and returns null in every case, so the callers' own blink branch does not run.
 		/// </summary>
-		private Control GetControlByTextStartWith(string controlName)
+		private Control GetControlByTagStartWith(string changedPath)
 		{
 			for (int i = 0; i < panelDirectories.Controls.Count; i++)
 			{
@@ -1074,7 +1074,7 @@ namespace brareLor
 				{
 					try
 					{
-						if (controlName.StartsWith(c.Tag.ToString().TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar))
+						if (changedPath.StartsWith(c.Tag.ToString().TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar))
 						{
 							if (c.Text != string.Empty)
 							{
