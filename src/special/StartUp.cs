@@ -26,20 +26,20 @@ namespace brareLor.special {
                 foreach (DataRow row in dt.Rows) {
                     // open
                     try { Boolean.Parse(row["open"].ToString()); }
-                    catch (Exception ex) {
+                    catch (Exception) {
                         // A missing or unparsable open flag defaults to true.
                         row["open"] = true;
                     }
 
                     // delete
                     try { Boolean.Parse(row["delete"].ToString()); }
-                    catch (Exception ex) {
+                    catch (Exception) {
                         row["delete"] = true;
                     }
 
                     // name
                     try { if (row["name"].ToString() == "") row["name"] = row["directory"].ToString(); }
-                    catch (Exception ex) {
+                    catch (Exception) {
                         row["name"] = row["directory"].ToString();
                     }
                 }
