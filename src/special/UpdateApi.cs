@@ -11,7 +11,7 @@ namespace brareLor.special {
 
             // variables
             WebClient webClient;
-            string behind;
+            string page;
             string newVersion;
 
             // get version
@@ -20,17 +20,17 @@ namespace brareLor.special {
                 webClient = new WebClient();
                 // Any download, parse or index failure in this block falls through to the catch,
                 // which marks no update available.
-                behind = @webClient.DownloadString(Settings.Default.Update_Url);
+                page = webClient.DownloadString(Settings.Default.Update_Url);
 
                 // only return the version
-                if (behind.Contains("<span><strong>Current version:")) {
+                if (page.Contains("<span><strong>Current version:")) {
                     // The start index skips past the marker; the length runs to the first closing
                     // span tag after it, so only the text between them is kept.
-                    behind = behind.Substring(behind.IndexOf(@"<span><strong>Current version:</strong>") + @"<span><strong>Current version:</strong>".Length,
-                        behind.IndexOf(@"</span>", behind.IndexOf(@"<span><strong>Current version:</strong>")) - behind.IndexOf(@"<span><strong>Current version:</strong>") - @"<span><strong>Current version:</strong>".Length);
+                    page = page.Substring(page.IndexOf(@"<span><strong>Current version:</strong>") + @"<span><strong>Current version:</strong>".Length,
+                        page.IndexOf(@"</span>", page.IndexOf(@"<span><strong>Current version:</strong>")) - page.IndexOf(@"<span><strong>Current version:</strong>") - @"<span><strong>Current version:</strong>".Length);
 
                     // remove leading and trailing whitespace
-                    newVersion = behind.Trim();
+                    newVersion = page.Trim();
 
                     // split into its parts
                     string[] firstItem = newVersion.Split('.');
@@ -44,7 +44,7 @@ namespace brareLor.special {
                     // compare to the current
 
                     // get variables
-                    String wsVersion = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
+                    String wsVersion = Assembly.GetExecutingAssembly().GetName().Version.ToString();
                     string[] secondItem = wsVersion.Split('.');
                     string wsv1 = secondItem[0];
                     string wsv2 = secondItem[1];
@@ -62,7 +62,7 @@ namespace brareLor.special {
                     } else Settings.Default.Update_Available = false;
                 } else Settings.Default.Update_Available = false;
             }
-            catch (Exception ex) { Settings.Default.Update_Available = false; }
+            catch (Exception) { Settings.Default.Update_Available = false; }
             // Saving runs on every path, so a failed check also persists Update_Available as
             // false.
             Settings.Default.Save();
@@ -78,7 +78,7 @@ namespace brareLor.special {
             try {
                 // get site contents
                 webClient = new WebClient();
-                newVersion = @webClient.DownloadString(Settings.Default.Update_Url2);
+                newVersion = webClient.DownloadString(Settings.Default.Update_Url2);
 
                 // remove leading and trailing whitespace
                 newVersion = newVersion.Trim();
@@ -93,7 +93,7 @@ namespace brareLor.special {
                 // compare to the current
 
                 // get variables
-                String wsVersion = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
+                String wsVersion = Assembly.GetExecutingAssembly().GetName().Version.ToString();
                 string[] secondItem = wsVersion.Split('.');
                 string wsv1 = secondItem[0];
                 string wsv2 = secondItem[1];
@@ -108,7 +108,7 @@ namespace brareLor.special {
                     Settings.Default.Update_Available = true;
                 } else Settings.Default.Update_Available = false;
             }
-            catch (Exception ex) { Settings.Default.Update_Available = false; }
+            catch (Exception) { Settings.Default.Update_Available = false; }
             Settings.Default.Save();
         }
 
